@@ -71,14 +71,14 @@ public class NewPage : MonoBehaviour
 			targetNum = data.targetNum;
 			tagNumTv.text = currentNum + "/" + targetNum;
 			ProGray.fillAmount = 1f;
-			// Both counts are cast to float so that 3 of 10 gives 0.3 rather than integer 0.
-			ProGreed.fillAmount = (float)currentNum / (float)targetNum;
+			// The count is cast to float so that 3 of 10 gives 0.3 rather than integer 0.
+			ProGreed.fillAmount = (float)currentNum / targetNum;
 		}
 	}
 
 	public void ediCornProcess(int ids)
 	{
-		if (!(bean == null))
+		if (bean != null)
 		{
 			// num is ids plus one and is used in both the event key and the dialog.
 			int num = ids + 1;
@@ -99,7 +99,7 @@ public class NewPage : MonoBehaviour
 	{
 		try
 		{
-			mainActivity.Call("GameEvent", new object[2] { key, value });
+			mainActivity.Call("GameEvent", key, value);
 		}
 		catch (Exception ex)
 		{
