@@ -29,8 +29,7 @@ public class NewPage : MonoBehaviour
 	private void Awake()
 	{
 		// The current activity is fetched once and reused for every call to the host.
-		AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		mainActivity = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity");
+		mainActivity = new AndroidJavaClass("com.unity3d.player.UnityPlayer").GetStatic<AndroidJavaObject>("currentActivity");
 	}
 
 	private void Start()
